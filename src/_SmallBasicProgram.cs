@@ -5,9 +5,9 @@ internal sealed class _SmallBasicProgram {
     private static Microsoft.SmallBasic.Library.Primitive y_draw;
     internal static void _Main() {
         Microsoft.SmallBasic.Library.Internal.SmallBasicApplication.BeginProgram();
-        Microsoft.SmallBasic.Library.GraphicsWindow.Title = (Microsoft.SmallBasic.Library.Primitive)"Draw Some Rectangles";
-        Microsoft.SmallBasic.Library.GraphicsWindow.Width = (Microsoft.SmallBasic.Library.Primitive)800d;
-        Microsoft.SmallBasic.Library.GraphicsWindow.Height = (Microsoft.SmallBasic.Library.Primitive)600d;
+        Microsoft.SmallBasic.Library.GraphicsWindow.Title = "Draw Some Rectangles";
+        Microsoft.SmallBasic.Library.GraphicsWindow.Width = 800;
+        Microsoft.SmallBasic.Library.GraphicsWindow.Height = 600;
         Microsoft.SmallBasic.Library.GraphicsWindow.Show();
         Microsoft.SmallBasic.Library.GraphicsWindow.MouseDown += new Microsoft.SmallBasic.Library.SmallBasicCallback(getinitialxy);
         Microsoft.SmallBasic.Library.GraphicsWindow.MouseUp += new Microsoft.SmallBasic.Library.SmallBasicCallback(drawrectangle);
@@ -29,7 +29,7 @@ internal sealed class _SmallBasicProgram {
         // FillRectangle needs the top-left corner and non-negative sizes, so each branch starts at
         // the smaller x and uses Min for y and Abs for height. A press at (300,200) released at
         // (100,50) takes the else branch: x=100, y=50, width 200, height 150.
-        if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean((x_draw - x_init >= (Microsoft.SmallBasic.Library.Primitive)0d))) {
+        if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(x_draw - x_init >= 0)) {
             Microsoft.SmallBasic.Library.GraphicsWindow.FillRectangle(x_init, Microsoft.SmallBasic.Library.Math.Min(y_init, y_draw), x_draw - x_init, Microsoft.SmallBasic.Library.Math.Abs(y_draw - y_init));
         } else {
             Microsoft.SmallBasic.Library.GraphicsWindow.FillRectangle(x_draw, Microsoft.SmallBasic.Library.Math.Min(y_init, y_draw), x_init - x_draw, Microsoft.SmallBasic.Library.Math.Abs(y_init - y_draw));
